@@ -1197,7 +1197,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             
             __context__.SourceCodeLine = 237;
             // VALUE is unsigned, so the lower bound always holds and only the upper bound filters.
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE >= 0))  ) ) && Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE <= 12))  ) )) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE >= 0))  ) && Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE <= 12))  ) )) ) ) 
                 {
                 __context__.SourceCodeLine = 238;
                 return (ushort)( (VALUE + 13)) ; 
@@ -1227,7 +1227,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             { 
             
             __context__.SourceCodeLine = 245;
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE >= 0))  ) ) && Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE <= 20))  ) )) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE >= 0))  ) && Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE <= 20))  ) )) ) ) 
                 {
                 __context__.SourceCodeLine = 246;
                 return (ushort)( (VALUE + 21)) ; 
@@ -1330,7 +1330,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             GROUP = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 290;
             // Positions 32 to 63 form the 0x80 block. For example, 63 gives 0x80 + 31 = 0x9F.
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (ZONE >= 32))  ) ) && Functions.TestForTrue  ( ( Functions.BoolToInt (ZONE <= 63))  ) )) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (ZONE >= 32))  ) && Functions.TestForTrue  ( ( Functions.BoolToInt (ZONE <= 63))  ) )) ) ) 
                 { 
                 __context__.SourceCodeLine = 291;
                 GROUP = (ushort) ( (ZONE - 32) ) ; 
@@ -1402,7 +1402,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             else 
                 { 
                 __context__.SourceCodeLine = 322;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (ZONE >= FC))  ) ) && Functions.TestForTrue  ( ( Functions.BoolToInt (ZONE < ZF))  ) )) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (ZONE >= FC))  ) && Functions.TestForTrue  ( ( Functions.BoolToInt (ZONE < ZF))  ) )) ) ) 
                     { 
                     __context__.SourceCodeLine = 324;
                     RTNVALUE = (ushort) ( ((ZONE - FC) + 32) ) ; 
