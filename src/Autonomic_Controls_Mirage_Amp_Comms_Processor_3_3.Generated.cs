@@ -1189,7 +1189,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             
         /// <summary>
         /// Turns a bass or treble byte read from a reply into the panel value. Bytes 0..12 return
-        /// 13..25. Bytes 244..255 return 0..11. For example, 0xF9 = 249 returns 5. Any other byte
+        /// 12..24. Bytes 244..255 return 0..11. For example, 0xF9 = 249 returns 5. Any other byte
         /// returns 0.
         /// </summary>
         private ushort TWELVETOTWELVE (  SplusExecutionContext __context__, ushort VALUE ) 
@@ -1200,7 +1200,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE >= 0))  ) && Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE <= 12))  ) )) ) ) 
                 {
                 __context__.SourceCodeLine = 238;
-                return (ushort)( (VALUE + 13)) ; 
+                return (ushort)( (VALUE + 12)) ; 
                 }
             
             else 
@@ -1220,7 +1220,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             }
             
         /// <summary>
-        /// Turns a balance byte read from a reply into the panel value. Bytes 0..20 return 21..41.
+        /// Turns a balance byte read from a reply into the panel value. Bytes 0..20 return 20..40.
         /// Bytes 236..255 return 0..19. Any other byte returns 0.
         /// </summary>
         private ushort TWENTYTOTWENTY (  SplusExecutionContext __context__, ushort VALUE ) 
@@ -1230,7 +1230,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE >= 0))  ) && Functions.TestForTrue  ( ( Functions.BoolToInt (VALUE <= 20))  ) )) ) ) 
                 {
                 __context__.SourceCodeLine = 246;
-                return (ushort)( (VALUE + 21)) ; 
+                return (ushort)( (VALUE + 20)) ; 
                 }
             
             else 
