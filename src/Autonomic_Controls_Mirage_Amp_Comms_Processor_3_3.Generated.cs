@@ -2013,8 +2013,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         
     /// <summary>
     /// Re-sends the stored metadata. Each output is first set to empty so a change event fires even
-    /// when the text is the same as before. Only slots 1..8 are refreshed, although storage holds
-    /// 12.
+    /// when the text is the same as before. All 12 source slots are refreshed.
     /// </summary>
     object REFRESH_SOURCE_METADATA_OnPush_3 ( Object __EventInfo__ )
         {
@@ -2027,7 +2026,7 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             
             __context__.SourceCodeLine = 680;
             ushort __FN_FORSTART_VAL__1 = (ushort) ( 1 ) ;
-            ushort __FN_FOREND_VAL__1 = (ushort) ( 8 ); 
+            ushort __FN_FOREND_VAL__1 = (ushort) ( 12 ); 
             int __FN_FORSTEP_VAL__1 = (int)1; 
             for ( I  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (I  >= __FN_FORSTART_VAL__1) && (I  <= __FN_FOREND_VAL__1) ) : ( (I  <= __FN_FORSTART_VAL__1) && (I  >= __FN_FOREND_VAL__1) ) ; I  += (ushort)__FN_FORSTEP_VAL__1) 
                 { 
