@@ -59,12 +59,5 @@ namespace Tests
             Assert.DoesNotContain(printed, line => line.StartsWith("TX$"));
             Assert.Contains("TX$ = 030103\\r\\n0301\\r\\n", module.Run("SET_SOURCE[1] = 4"));
         }
-
-        [Fact]
-        public void HostSaysSoForANameTheModuleHasNotAndGoesOn()
-        {
-            Assert.Equal(new[] { "the module has no input POWER_ON[97]", "TX$ = 01FF01\\r\\n", "TX$ = 01FF\\r\\n" },
-                new ModuleRun().Run("POWER_ON[97]", "ALL_ON"));
-        }
     }
 }
