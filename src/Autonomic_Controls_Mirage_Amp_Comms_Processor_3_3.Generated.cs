@@ -170,14 +170,13 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
                 }
             while (!(Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( GSNEWLINE__DOLLAR__ , (CrestronString)( RX__DOLLAR__ ) ) == 0))  ) )); 
             __context__.SourceCodeLine = 776;
-            // The flag is cleared only on this normal exit path, so an exception thrown inside the
-            // loop leaves it set.
+            // The flag is cleared here, and in the catch below when a parser throws inside the loop.
             GIBUFFERACTIVE = (ushort) ( 0 ) ; 
             } 
         
         
     }
-    catch(Exception e) { ObjectCatchHandler(e); }
+    catch(Exception e) { GIBUFFERACTIVE = (ushort) ( 0 ) ; ObjectCatchHandler(e); }
     finally { ObjectFinallyHandler( __SignalEventArg__ ); }
     return this;
     

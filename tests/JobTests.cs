@@ -83,9 +83,12 @@ namespace Tests
         [Fact]
         public void ZoneRepliesSetTheZoneOutputsOnTheirPositions()
         {
-            string[] printed = new ModuleRun().Run("RX$ = 018101\\r\\n02C500\\r\\n030085\\r\\n040128\\r\\n1C054869\\r\\n1C06\\r\\n");
+            var module = new ModuleRun();
+            string[] printed = module.Run("RX$ = 018101\\r\\n02C500\\r\\n030085\\r\\n040128\\r\\n1C054869\\r\\n1C06\\r\\n");
             Assert.Equal(new[] { "POWER_STATE[33] = 1", "MUTE_STATE[69] = 1", "CURRENT_SOURCE[96] = 1", "CURRENT_VOLUME[1] = 40", "ZONE_NAME$[5] = Hi", "ZONE_NAME$[6] = Zone 6" },
                 printed.Where(line => !line.StartsWith("TX$") && line.Contains(" = ")));
+            Assert.Contains(module.Run("RX$ = 01FF01\\r\\n"), line => line.Contains("IndexOutOfRangeException"));
+            Assert.Equal(new[] { "CURRENT_VOLUME[2] = 40" }, module.Run("RX$ = 040228\\r\\n"));
         }
 
         [Fact]
