@@ -1088,10 +1088,6 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             RTNSTR  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 128, this );
             
             
-            CrestronString TEMPCHAR;
-            TEMPCHAR  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 1, this );
-            
-            
             CrestronString TEMPSTR;
             TEMPSTR  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2, this );
             
@@ -1108,8 +1104,6 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             int __FN_FORSTEP_VAL__1 = (int)1; 
             for ( I  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (I  >= __FN_FORSTART_VAL__1) && (I  <= __FN_FOREND_VAL__1) ) : ( (I  <= __FN_FORSTART_VAL__1) && (I  >= __FN_FOREND_VAL__1) ) ; I  += (ushort)__FN_FORSTEP_VAL__1) 
                 { 
-                __context__.SourceCodeLine = 202;
-                TEMPCHAR  .UpdateValue ( Functions.Chr (  (int) ( Byte( IN__DOLLAR__ , (int)( I ) ) ) )  ) ; 
                 __context__.SourceCodeLine = 204;
                 TEMPSTR  .UpdateValue ( HEXPAD (  __context__ , Functions.ItoHex( (int) ( Byte( IN__DOLLAR__ , (int)( I ) ) ) ))  ) ; 
                 __context__.SourceCodeLine = 205;
@@ -1569,7 +1563,6 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             GSPARAMETERSTRING  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 25, this );
             
             
-            ushort DEVICEIDNUM = 0;
             ushort C = 0;
             ushort LENGTH = 0;
             ushort B = 0;
@@ -1593,8 +1586,6 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
             PARAMETER  .UpdateValue ( Functions.Remove (2, TOKEN__DOLLAR__)  ) ; 
             __context__.SourceCodeLine = 419;
             B = (ushort) ( Functions.HextoI( HEADER ) ) ; 
-            __context__.SourceCodeLine = 420;
-            DEVICEIDNUM = (ushort) ( Functions.HextoI( PARAMETER ) ) ; 
             __context__.SourceCodeLine = 422;
             // LENGTH is measured before the header is removed. Five characters means at least one
             // payload character beyond the four header characters.
