@@ -190,8 +190,8 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         ushort I = 0;
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2, this );
+        CrestronString GSSOURCE;
+        GSSOURCE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2, this );
         
         
         CrestronString SENDSTRING;
@@ -201,20 +201,20 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         __context__.SourceCodeLine = 826;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 827;
-        // GSBEFORE holds two characters, the padded source index. For example, source 1 maps to
+        // GSSOURCE holds two characters, the padded source index. For example, source 1 maps to
         // index 5, which gives "05".
-        GSBEFORE  .UpdateValue ( HEXPAD (  __context__ , Functions.ItoHex( (int) ( GITRUESOURCETOSOURCEINDEX[ I ] ) ))  ) ; 
+        GSSOURCE  .UpdateValue ( HEXPAD (  __context__ , Functions.ItoHex( (int) ( GITRUESOURCETOSOURCEINDEX[ I ] ) ))  ) ; 
         __context__.SourceCodeLine = 829;
         // The frame is 46, zone FF, the source index, the field, and then the hex text. For
         // example, "Hi" for source 1 gives "46FF05004869". STOH caps the text at 64 bytes.
-        SENDSTRING  .UpdateValue ( "46FF" + GSBEFORE + "00" + STOH (  __context__ , SET_METADATA1__DOLLAR__ [ I ] )  ) ; 
+        SENDSTRING  .UpdateValue ( "46FF" + GSSOURCE + "00" + STOH (  __context__ , SET_METADATA1__DOLLAR__ [ I ] )  ) ; 
         __context__.SourceCodeLine = 830;
         
         DOCOMMAND (  __context__ , (CrestronString)( SENDSTRING ) ) ; 
         __context__.SourceCodeLine = 831;
         // This query follows the write so the reply updates the METADATA outputs through
         // PARSEFORSOURCES.
-        SENDSTRING  .UpdateValue ( "47FF" + GSBEFORE + "00"  ) ; 
+        SENDSTRING  .UpdateValue ( "47FF" + GSSOURCE + "00"  ) ; 
         __context__.SourceCodeLine = 832;
         
         DOCOMMAND (  __context__ , (CrestronString)( SENDSTRING ) ) ; 
@@ -237,8 +237,8 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         ushort I = 0;
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2, this );
+        CrestronString GSSOURCE;
+        GSSOURCE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2, this );
         
         
         CrestronString SENDSTRING;
@@ -248,14 +248,14 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         __context__.SourceCodeLine = 842;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 843;
-        GSBEFORE  .UpdateValue ( HEXPAD (  __context__ , Functions.ItoHex( (int) ( GITRUESOURCETOSOURCEINDEX[ I ] ) ))  ) ; 
+        GSSOURCE  .UpdateValue ( HEXPAD (  __context__ , Functions.ItoHex( (int) ( GITRUESOURCETOSOURCEINDEX[ I ] ) ))  ) ; 
         __context__.SourceCodeLine = 845;
-        SENDSTRING  .UpdateValue ( "46FF" + GSBEFORE + "01" + STOH (  __context__ , SET_METADATA2__DOLLAR__ [ I ] )  ) ; 
+        SENDSTRING  .UpdateValue ( "46FF" + GSSOURCE + "01" + STOH (  __context__ , SET_METADATA2__DOLLAR__ [ I ] )  ) ; 
         __context__.SourceCodeLine = 846;
         
         DOCOMMAND (  __context__ , (CrestronString)( SENDSTRING ) ) ; 
         __context__.SourceCodeLine = 847;
-        SENDSTRING  .UpdateValue ( "47FF" + GSBEFORE + "01"  ) ; 
+        SENDSTRING  .UpdateValue ( "47FF" + GSSOURCE + "01"  ) ; 
         __context__.SourceCodeLine = 848;
         
         DOCOMMAND (  __context__ , (CrestronString)( SENDSTRING ) ) ; 
@@ -278,8 +278,8 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         ushort I = 0;
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2, this );
+        CrestronString GSSOURCE;
+        GSSOURCE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2, this );
         
         
         CrestronString SENDSTRING;
@@ -289,14 +289,14 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         __context__.SourceCodeLine = 859;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 860;
-        GSBEFORE  .UpdateValue ( HEXPAD (  __context__ , Functions.ItoHex( (int) ( GITRUESOURCETOSOURCEINDEX[ I ] ) ))  ) ; 
+        GSSOURCE  .UpdateValue ( HEXPAD (  __context__ , Functions.ItoHex( (int) ( GITRUESOURCETOSOURCEINDEX[ I ] ) ))  ) ; 
         __context__.SourceCodeLine = 862;
-        SENDSTRING  .UpdateValue ( "46FF" + GSBEFORE + "02" + STOH (  __context__ , SET_METADATA3__DOLLAR__ [ I ] )  ) ; 
+        SENDSTRING  .UpdateValue ( "46FF" + GSSOURCE + "02" + STOH (  __context__ , SET_METADATA3__DOLLAR__ [ I ] )  ) ; 
         __context__.SourceCodeLine = 863;
         
         DOCOMMAND (  __context__ , (CrestronString)( SENDSTRING ) ) ; 
         __context__.SourceCodeLine = 864;
-        SENDSTRING  .UpdateValue ( "47FF" + GSBEFORE + "02"  ) ; 
+        SENDSTRING  .UpdateValue ( "47FF" + GSSOURCE + "02"  ) ; 
         __context__.SourceCodeLine = 865;
         
         DOCOMMAND (  __context__ , (CrestronString)( SENDSTRING ) ) ; 
@@ -319,8 +319,8 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         ushort I = 0;
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2, this );
+        CrestronString GSSOURCE;
+        GSSOURCE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2, this );
         
         
         CrestronString SENDSTRING;
@@ -330,14 +330,14 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         __context__.SourceCodeLine = 876;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 877;
-        GSBEFORE  .UpdateValue ( HEXPAD (  __context__ , Functions.ItoHex( (int) ( GITRUESOURCETOSOURCEINDEX[ I ] ) ))  ) ; 
+        GSSOURCE  .UpdateValue ( HEXPAD (  __context__ , Functions.ItoHex( (int) ( GITRUESOURCETOSOURCEINDEX[ I ] ) ))  ) ; 
         __context__.SourceCodeLine = 879;
-        SENDSTRING  .UpdateValue ( "46FF" + GSBEFORE + "03" + STOH (  __context__ , SET_METADATA4__DOLLAR__ [ I ] )  ) ; 
+        SENDSTRING  .UpdateValue ( "46FF" + GSSOURCE + "03" + STOH (  __context__ , SET_METADATA4__DOLLAR__ [ I ] )  ) ; 
         __context__.SourceCodeLine = 880;
         
         DOCOMMAND (  __context__ , (CrestronString)( SENDSTRING ) ) ; 
         __context__.SourceCodeLine = 881;
-        SENDSTRING  .UpdateValue ( "47FF" + GSBEFORE + "03"  ) ; 
+        SENDSTRING  .UpdateValue ( "47FF" + GSSOURCE + "03"  ) ; 
         __context__.SourceCodeLine = 882;
         
         DOCOMMAND (  __context__ , (CrestronString)( SENDSTRING ) ) ; 
@@ -362,20 +362,20 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         ushort I = 0;
         
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
+        CrestronString TXSTRING;
+        TXSTRING  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
         
         __context__.SourceCodeLine = 890;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 892;
         // Twelve characters hold both lines. The set command is six characters plus CR LF, and the
         // query is four more.
-        GSBEFORE  .UpdateValue ( "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "01" + "\r\n"  ) ; 
+        TXSTRING  .UpdateValue ( "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "01" + "\r\n"  ) ; 
         __context__.SourceCodeLine = 893;
-        GSBEFORE  .UpdateValue ( GSBEFORE + "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
+        TXSTRING  .UpdateValue ( TXSTRING + "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
         __context__.SourceCodeLine = 894;
         
-        DOCOMMAND (  __context__ , (CrestronString)( GSBEFORE ) ) ; 
+        DOCOMMAND (  __context__ , (CrestronString)( TXSTRING ) ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -396,18 +396,18 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         ushort I = 0;
         
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
+        CrestronString TXSTRING;
+        TXSTRING  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
         
         __context__.SourceCodeLine = 903;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 905;
-        GSBEFORE  .UpdateValue ( "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "00" + "\r\n"  ) ; 
+        TXSTRING  .UpdateValue ( "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "00" + "\r\n"  ) ; 
         __context__.SourceCodeLine = 906;
-        GSBEFORE  .UpdateValue ( GSBEFORE + "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
+        TXSTRING  .UpdateValue ( TXSTRING + "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
         __context__.SourceCodeLine = 907;
         
-        DOCOMMAND (  __context__ , (CrestronString)( GSBEFORE ) ) ; 
+        DOCOMMAND (  __context__ , (CrestronString)( TXSTRING ) ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -428,18 +428,18 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         ushort I = 0;
         
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
+        CrestronString TXSTRING;
+        TXSTRING  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
         
         __context__.SourceCodeLine = 915;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 917;
-        GSBEFORE  .UpdateValue ( "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "04" + "\r\n"  ) ; 
+        TXSTRING  .UpdateValue ( "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "04" + "\r\n"  ) ; 
         __context__.SourceCodeLine = 918;
-        GSBEFORE  .UpdateValue ( GSBEFORE + "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
+        TXSTRING  .UpdateValue ( TXSTRING + "01" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
         __context__.SourceCodeLine = 919;
         
-        DOCOMMAND (  __context__ , (CrestronString)( GSBEFORE ) ) ; 
+        DOCOMMAND (  __context__ , (CrestronString)( TXSTRING ) ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -460,18 +460,18 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         ushort I = 0;
         
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
+        CrestronString TXSTRING;
+        TXSTRING  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
         
         __context__.SourceCodeLine = 927;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 929;
-        GSBEFORE  .UpdateValue ( "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "01" + "\r\n"  ) ; 
+        TXSTRING  .UpdateValue ( "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "01" + "\r\n"  ) ; 
         __context__.SourceCodeLine = 930;
-        GSBEFORE  .UpdateValue ( GSBEFORE + "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
+        TXSTRING  .UpdateValue ( TXSTRING + "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
         __context__.SourceCodeLine = 931;
         
-        DOCOMMAND (  __context__ , (CrestronString)( GSBEFORE ) ) ; 
+        DOCOMMAND (  __context__ , (CrestronString)( TXSTRING ) ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -492,18 +492,18 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         ushort I = 0;
         
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
+        CrestronString TXSTRING;
+        TXSTRING  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
         
         __context__.SourceCodeLine = 940;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 942;
-        GSBEFORE  .UpdateValue ( "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "00" + "\r\n"  ) ; 
+        TXSTRING  .UpdateValue ( "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "00" + "\r\n"  ) ; 
         __context__.SourceCodeLine = 943;
-        GSBEFORE  .UpdateValue ( GSBEFORE + "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
+        TXSTRING  .UpdateValue ( TXSTRING + "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
         __context__.SourceCodeLine = 944;
         
-        DOCOMMAND (  __context__ , (CrestronString)( GSBEFORE ) ) ; 
+        DOCOMMAND (  __context__ , (CrestronString)( TXSTRING ) ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -524,18 +524,18 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         ushort I = 0;
         
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
+        CrestronString TXSTRING;
+        TXSTRING  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
         
         __context__.SourceCodeLine = 952;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 954;
-        GSBEFORE  .UpdateValue ( "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "02" + "\r\n"  ) ; 
+        TXSTRING  .UpdateValue ( "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "02" + "\r\n"  ) ; 
         __context__.SourceCodeLine = 955;
-        GSBEFORE  .UpdateValue ( GSBEFORE + "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
+        TXSTRING  .UpdateValue ( TXSTRING + "02" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
         __context__.SourceCodeLine = 956;
         
-        DOCOMMAND (  __context__ , (CrestronString)( GSBEFORE ) ) ; 
+        DOCOMMAND (  __context__ , (CrestronString)( TXSTRING ) ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -557,18 +557,18 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         ushort I = 0;
         
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
+        CrestronString TXSTRING;
+        TXSTRING  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
         
         __context__.SourceCodeLine = 964;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 966;
-        GSBEFORE  .UpdateValue ( "11" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "\r\n"  ) ; 
+        TXSTRING  .UpdateValue ( "11" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "\r\n"  ) ; 
         __context__.SourceCodeLine = 967;
-        GSBEFORE  .UpdateValue ( GSBEFORE + "04" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
+        TXSTRING  .UpdateValue ( TXSTRING + "04" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
         __context__.SourceCodeLine = 968;
         
-        DOCOMMAND (  __context__ , (CrestronString)( GSBEFORE ) ) ; 
+        DOCOMMAND (  __context__ , (CrestronString)( TXSTRING ) ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -589,18 +589,18 @@ namespace UserModule_AUTONOMIC_CONTROLS_MIRAGE_AMP_COMMS_PROCESSOR_3_3
         ushort I = 0;
         
         
-        CrestronString GSBEFORE;
-        GSBEFORE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
+        CrestronString TXSTRING;
+        TXSTRING  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
         
         __context__.SourceCodeLine = 976;
         I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
         __context__.SourceCodeLine = 978;
-        GSBEFORE  .UpdateValue ( "12" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "\r\n"  ) ; 
+        TXSTRING  .UpdateValue ( "12" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) )) + "\r\n"  ) ; 
         __context__.SourceCodeLine = 979;
-        GSBEFORE  .UpdateValue ( GSBEFORE + "04" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
+        TXSTRING  .UpdateValue ( TXSTRING + "04" + HEXPAD (  __context__ , Functions.ItoHex( (int) ( TRUEZONEVALUE (  __context__ , (ushort)( I ) ) ) ))  ) ; 
         __context__.SourceCodeLine = 980;
         
-        DOCOMMAND (  __context__ , (CrestronString)( GSBEFORE ) ) ; 
+        DOCOMMAND (  __context__ , (CrestronString)( TXSTRING ) ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
